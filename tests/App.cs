@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using assistant_tool_v2.Diarogs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace assistant_tool_v2.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does, on a thread of its own, and drives its windows from
+    /// the test's thread as a user would.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        readonly Thread thread;
+        public MainForm Main { get; }
+
+        public App()
+        {
+            MainForm previous = MainForm.mainForm;
+            DiarogForm.DialogUnclosable = false;
+            thread = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            WaitUntil(() => MainForm.mainForm != previous && MainForm.mainForm.IsHandleCreated);
+            Main = MainForm.mainForm;
+            WaitUntil(() => OpenForms().OfType<DiarogForm>().Any());
+        }
+
+        public static void WaitUntil(Func<bool> condition, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("condition not met in " + seconds + " s");
+                Thread.Sleep(50);
+            }
+        }
+
+        public T On<T>(Func<T> read) => (T)Main.Invoke(read);
+
+        public void On(Action action) => Main.Invoke(action);
+
+        public Form[] OpenForms() => On(() => Application.OpenForms.Cast<Form>().ToArray());
+
+        public static T Get<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+
+        // Clicks without waiting, since a click may open a modal dialog.
+        public void Click(Button button) => Main.BeginInvoke((Action)(() => button.PerformClick()));
+
+        public void Click(string mainFormButton) => Click(Get<Button>(Main, mainFormButton));
+
+        public DiarogForm Dialog() => OpenForms().OfType<DiarogForm>().SingleOrDefault(form => !form.IsDisposed);
+
+        // Waits until the open dialog shows a page of type T.
+        public T Page<T>(int seconds = 30) where T : UserControl
+        {
+            T page = null;
+            WaitUntil(() => (page = On(() => Dialog()?.Controls.OfType<T>().FirstOrDefault(p => !p.IsDisposed))) != null, seconds);
+            return page;
+        }
+
+        // Waits for a message box, closes it and returns its text.
+        public string Message(int seconds = 60)
+        {
+            Form box = null;
+            WaitUntil(() => (box = OpenForms().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm")) != null, seconds);
+            string text = Get<string>(box, "msgbox_text");
+            On(() => box.Close());
+            return text;
+        }
+
+        public bool DialogOpen() => On(() => Dialog() != null);
+
+        public void Dispose()
+        {
+            MainForm.serialPortCheckTimer.Stop();
+            MainForm.serialPortCheckTimer.Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Main, "serialPortCheckTimer_Tick");
+            if (!Main.IsDisposed)
+            {
+                On(() =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray()) form.Dispose();
+                });
+            }
+            thread.Join(10000);
+        }
+    }
+}

@@ -77,7 +77,8 @@ namespace assistant_tool_v2
                 }
 
                 byte[] read = new byte[bytesToRead];
-                Port.Read(read, 0, bytesToRead);
+                // Mono's Read waits for data even when asked for none, so nothing is read then.
+                if (bytesToRead != 0) Port.Read(read, 0, bytesToRead);
                 readValue = Encoding.GetEncoding("ASCII").GetString(read).Replace("\0", "");
             }
 

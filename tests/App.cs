@@ -19,11 +19,25 @@ namespace assistant_tool_v2.Tests
         readonly Thread thread;
         public MainForm Main { get; }
 
+        // What ended the program's thread with an exception, such as Application.Restart, which the
+        // test process cannot do.
+        public Exception Ended { get; private set; }
+
         public App()
         {
             MainForm previous = MainForm.mainForm;
             DiarogForm.DialogUnclosable = false;
-            thread = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+            thread = new Thread(() =>
+            {
+                try
+                {
+                    typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                }
+                catch (TargetInvocationException e)
+                {
+                    Ended = e.InnerException;
+                }
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
@@ -58,7 +72,7 @@ namespace assistant_tool_v2.Tests
 
         public void Click(string mainFormButton) => Click(Get<Button>(Main, mainFormButton));
 
-        public DiarogForm Dialog() => OpenForms().OfType<DiarogForm>().SingleOrDefault(form => !form.IsDisposed);
+        public DiarogForm Dialog() => OpenForms().OfType<DiarogForm>().SingleOrDefault(form => !form.IsDisposed && form.Visible);
 
         // Waits until the open dialog shows a page of type T.
         public T Page<T>(int seconds = 30) where T : UserControl
@@ -78,7 +92,20 @@ namespace assistant_tool_v2.Tests
             return text;
         }
 
+        // Closes the overview, then connects to the port as a user does through the child-select page.
+        public void Connect(string port)
+        {
+            if (DialogOpen()) On(() => Dialog().Dispose());
+            Click("connectButton");
+            ChildSelectControl select = Page<ChildSelectControl>();
+            On(() => Find<ListBox>(select, "portListBox").SelectedItem = port);
+            Click(On(() => Find<Button>(select, "connectButton")));
+        }
+
         public bool DialogOpen() => On(() => Dialog() != null);
+
+        // Waits until the dialog has closed and the main window takes clicks again.
+        public void WaitClosed() => WaitUntil(() => On(() => Dialog() == null && Main.Enabled));
 
         public void Dispose()
         {
@@ -92,6 +119,8 @@ namespace assistant_tool_v2.Tests
                 });
             }
             thread.Join(10000);
+            // A new process would start with the port closed.
+            SerialController.PortClose();
         }
     }
 }

@@ -21,7 +21,7 @@ namespace assistant_tool_v2.Tests
                 Assert.IsType<MagneControl>(app.On(() => app.Main.magneTabPage.Controls.OfType<SensorControl>().Single()));
 
                 app.Click(app.On(() => App.Find<Button>(app.Dialog(), "closeButton")));
-                App.WaitUntil(() => !app.DialogOpen());
+                app.WaitClosed();
 
                 Assert.Equal("未接続", app.On(() => app.Main.connectionStatusLabel.Text));
                 Assert.True(app.On(() => App.Get<Button>(app.Main, "connectButton").Enabled));

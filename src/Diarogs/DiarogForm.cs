@@ -14,8 +14,11 @@ namespace assistant_tool_v2.Diarogs
         // trueの間は閉じるボタンでダイアログを閉じられない
         public static bool DialogUnclosable { get; set; } = false;
 
+        bool closedByPage = false;
+
         static readonly Dictionary<DialogPageIndex, Func<UserControl>> Pages = new Dictionary<DialogPageIndex, Func<UserControl>>()
         {
+            { DialogPageIndex.ChildSelect, () => new ChildSelectControl() },
             { DialogPageIndex.ConnectionSequence, () => new ConnectionSequenceControl() },
             { DialogPageIndex.FwBroken, () => new FwBrokenControl() },
             { DialogPageIndex.FwBrokenEnterSerial, () => new FwBrokenEnterSerial() },
@@ -70,14 +73,18 @@ namespace assistant_tool_v2.Diarogs
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            FormClosing += (sender, e) => e.Cancel = DialogUnclosable && e.CloseReason == CloseReason.UserClosing;
+            FormClosing += (sender, e) => e.Cancel = DialogUnclosable && !closedByPage;
         }
 
         // Under Mono, a modal form that is disposed leaves the main window disabled; a dialog result
-        // set first ends ShowDialog as a close does.
+        // set first ends ShowDialog as a close does, and the close box check lets it through.
         protected override void Dispose(bool disposing)
         {
-            if (disposing && Modal) DialogResult = DialogResult.Cancel;
+            if (disposing && Modal)
+            {
+                closedByPage = true;
+                DialogResult = DialogResult.Cancel;
+            }
             base.Dispose(disposing);
         }
 

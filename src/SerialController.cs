@@ -85,6 +85,27 @@ namespace assistant_tool_v2
             return readValue;
         }
 
+        /// <summary>
+        /// Opens the port, sends an empty line and then the command, and returns the reply: what has
+        /// arrived, or, given waitRes, what arrived until it matched. The port is closed on every
+        /// path.
+        /// </summary>
+        public static string PortCommand(string command, string waitRes = null)
+        {
+            try
+            {
+                PortOpen();
+                PortWriteLine("\n");
+                PortRead();
+                PortWriteLine(command);
+                return waitRes == null ? PortRead() : PortRead(waitRes);
+            }
+            finally
+            {
+                PortClose();
+            }
+        }
+
         public static string PortRead(string waitRes)
         {
             string readValue = string.Empty;

@@ -102,6 +102,33 @@ namespace assistant_tool_v2.Tests
             Click(On(() => Find<Button>(select, "connectButton")));
         }
 
+        // Answers the open file dialog with a path, or cancels it given null.
+        public void ChooseFile(string path)
+        {
+            Form chooser = null;
+            WaitUntil(() => (chooser = OpenForms().FirstOrDefault(form => form.GetType().Name == "DialogForm")) != null);
+            Main.BeginInvoke((Action)(() =>
+            {
+                if (path == null)
+                {
+                    ((Button)chooser.CancelButton).PerformClick();
+                    return;
+                }
+                Descendants(chooser).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)chooser.AcceptButton).PerformClick();
+            }));
+        }
+
+        static Control[] Descendants(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child))).ToArray();
+
+        // Clicks a button of the page of type T once the dialog shows it.
+        public void ClickOnPage<T>(string button) where T : UserControl
+        {
+            T page = Page<T>();
+            Click(On(() => Find<Button>(page, button)));
+        }
+
         public bool DialogOpen() => On(() => Dialog() != null);
 
         // Waits until the dialog has closed and the main window takes clicks again.

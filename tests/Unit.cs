@@ -34,7 +34,8 @@ namespace assistant_tool_v2.Tests
                 port.Open();
                 port.WriteLine(command);
                 Thread.Sleep(500);
-                return port.ReadExisting();
+                // Mono waits for data even when none has come
+                return port.BytesToRead == 0 ? "" : port.ReadExisting();
             }
         }
 

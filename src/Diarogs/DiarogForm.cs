@@ -22,6 +22,13 @@ namespace assistant_tool_v2.Diarogs
             { DialogPageIndex.ConnectionSequence, () => new ConnectionSequenceControl() },
             { DialogPageIndex.FwBroken, () => new FwBrokenControl() },
             { DialogPageIndex.FwBrokenEnterSerial, () => new FwBrokenEnterSerial() },
+            { DialogPageIndex.ConfigImport, () => new ConfigImportControl() },
+            { DialogPageIndex.StartRecConfirm, () => new StartRecConfirmControl() },
+            { DialogPageIndex.StopRecConfirm, () => new StopRecConfirmControl() },
+            { DialogPageIndex.PowerOff, () => new PowerOffControl() },
+            { DialogPageIndex.SensorLogExport, () => new LogExportControl("get-sensor-log", "CSVファイル(*.csv)|*.csv") },
+            { DialogPageIndex.OperationLogExport, () => new LogExportControl("get-operation-log", "テキストファイル(*.txt)|*.txt") },
+            { DialogPageIndex.sensorLogErase, () => new SensorLogEraseControl() },
             { DialogPageIndex.FwUpdate, () => new FwUpdateControl() },
         };
 
@@ -76,14 +83,25 @@ namespace assistant_tool_v2.Diarogs
             FormClosing += (sender, e) => e.Cancel = DialogUnclosable && !closedByPage;
         }
 
-        // Under Mono, a modal form that is disposed leaves the main window disabled; a dialog result
-        // set first ends ShowDialog as a close does, and the close box check lets it through.
+        // Under Mono, a modal form disposed inside its ShowDialog can keep that loop running and leave
+        // the main window disabled. A dialog result ends ShowDialog as a close does, past the close
+        // box check, and the form is disposed once it is no longer modal.
         protected override void Dispose(bool disposing)
         {
             if (disposing && Modal)
             {
                 closedByPage = true;
                 DialogResult = DialogResult.Cancel;
+
+                Timer timer = new Timer() { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    if (Modal) return;
+                    timer.Dispose();
+                    Dispose();
+                };
+                timer.Start();
+                return;
             }
             base.Dispose(disposing);
         }

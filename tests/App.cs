@@ -140,10 +140,15 @@ namespace assistant_tool_v2.Tests
             MainForm.serialPortCheckTimer.Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Main, "serialPortCheckTimer_Tick");
             if (!Main.IsDisposed)
             {
-                On(() =>
+                // Closes this program's dialogs and message boxes, the last opened first, then the main window.
+                WaitUntil(() => On(() =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray()) form.Dispose();
-                });
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(form => form != Main && !form.InvokeRequired && form.Visible);
+                    if (top is DiarogForm) top.Dispose();
+                    else top?.Close();
+                    return top == null && Main.Enabled;
+                }));
+                On(() => Main.Close());
             }
             thread.Join(10000);
             // A new process would start with the port closed.

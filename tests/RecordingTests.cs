@@ -33,6 +33,11 @@ namespace assistant_tool_v2.Tests
                 app.ClickOnPage<ConfigImportControl>("okButton");
                 Assert.Equal("動作設定の書き込みが完了しました。", app.Message());
                 Assert.Contains("\r\n19000001F4\r\n", unit.Send("get-config"));
+
+                unit.Send("power-off");
+                app.Click("configImportButton");
+                app.ClickOnPage<ConfigImportControl>("okButton");
+                Assert.Equal("動作設定の書き込みに失敗しました。", app.Message());
             }
         }
 

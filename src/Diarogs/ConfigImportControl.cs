@@ -21,25 +21,10 @@ namespace assistant_tool_v2.Diarogs
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            try
+            if (DiarogForm.Exchange(WriteConfig, "動作設定の書き込み"))
             {
-                if (WriteConfig())
-                {
-                    MessageBox.Show("動作設定の書き込みが完了しました。", "設定書き込み完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-                else
-                {
-                    MessageBox.Show("動作設定の書き込みに失敗しました。", "設定書き込み失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                MessageBox.Show("動作設定の書き込みが完了しました。", "設定書き込み完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception err)
-            {
-                MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
-                                "エラー",
-                                MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-            }
-
             ParentForm?.Dispose();
         }
 

@@ -106,6 +106,27 @@ namespace assistant_tool_v2.Diarogs
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Runs one exchange with the unit for a page. A false result shows that the action failed,
+        /// an exception shows as MainForm shows errors; true when the exchange succeeded.
+        /// </summary>
+        public static bool Exchange(Func<bool> exchange, string action)
+        {
+            try
+            {
+                if (exchange()) return true;
+                MessageBox.Show(action + "に失敗しました。", action + "失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
+                                "エラー",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
+            }
+            return false;
+        }
+
         //ページ切替
         public void ShowPage(DialogPageIndex index)
         {

@@ -32,28 +32,16 @@ namespace assistant_tool_v2.Diarogs
             saveFile.Filter = filter;
             saveFile.Title = "保存先を選択してください";
 
-            if (saveFile.ShowDialog() == DialogResult.OK)
-            {
-                try
+            // The log is the lines of the reply before its final OK.
+            if (saveFile.ShowDialog() == DialogResult.OK && DiarogForm.Exchange(() =>
                 {
-                    // The log is the lines of the reply before its final OK.
                     string[] lines = SerialController.PortCommand(command, @"\r\nOK\r\n").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                     int end = Array.LastIndexOf(lines, "OK");
-                    if (end < 0)
-                    {
-                        throw new Exception("ログを読み込めませんでした。");
-                    }
-
-                    File.WriteAllLines(saveFile.FileName, lines.Take(end));
-                    MessageBox.Show("ログの出力が完了しました。", "ログ出力完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-                catch (Exception err)
-                {
-                    MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
-                                    "エラー",
-                                    MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                }
+                    if (end >= 0) File.WriteAllLines(saveFile.FileName, lines.Take(end));
+                    return end >= 0;
+                }, "ログの出力"))
+            {
+                MessageBox.Show("ログの出力が完了しました。", "ログ出力完了", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             ParentForm?.Dispose();

@@ -12,25 +12,10 @@ namespace assistant_tool_v2.Diarogs
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            try
+            if (DiarogForm.Exchange(() => SerialController.PortCommand("power-off").Contains("OK"), "電源Off"))
             {
-                if (SerialController.PortCommand("power-off").Contains("OK"))
-                {
-                    MainForm.mainForm.AppModeSelect(AppMode.UnConnected);
-                }
-                else
-                {
-                    MessageBox.Show("電源Offに失敗しました。", "電源Off失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                MainForm.mainForm.AppModeSelect(AppMode.UnConnected);
             }
-            catch (Exception err)
-            {
-                MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
-                                "エラー",
-                                MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-            }
-
             ParentForm?.Dispose();
         }
 

@@ -16,25 +16,10 @@ namespace assistant_tool_v2.Diarogs
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
-            try
+            if (DiarogForm.Exchange(() => ConfigImportControl.WriteConfig() && SerialController.PortCommand("start-logging").Contains("OK"), "ログ記録の開始"))
             {
-                if (ConfigImportControl.WriteConfig() && SerialController.PortCommand("start-logging").Contains("OK"))
-                {
-                    MainForm.mainForm.AppModeSelect(AppMode.Logging);
-                }
-                else
-                {
-                    MessageBox.Show("ログ記録の開始に失敗しました。", "記録開始失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                MainForm.mainForm.AppModeSelect(AppMode.Logging);
             }
-            catch (Exception err)
-            {
-                MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
-                                "エラー",
-                                MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-            }
-
             ParentForm?.Dispose();
         }
 

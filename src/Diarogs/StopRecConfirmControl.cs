@@ -16,24 +16,12 @@ namespace assistant_tool_v2.Diarogs
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
-            try
+            if (DiarogForm.Exchange(() => SerialController.PortCommand("stop-logging").Contains("OK"), "ログ記録の停止"))
             {
-                if (SerialController.PortCommand("stop-logging").Contains("OK"))
-                {
-                    ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.ConnectionSequence);
-                    Dispose(true);
-                    return;
-                }
-                MessageBox.Show("ログ記録の停止に失敗しました。", "記録停止失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.ConnectionSequence);
+                Dispose(true);
+                return;
             }
-            catch (Exception err)
-            {
-                MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
-                                "エラー",
-                                MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
-            }
-
             ParentForm?.Dispose();
         }
 

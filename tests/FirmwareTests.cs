@@ -69,7 +69,7 @@ namespace assistant_tool_v2.Tests
                 app.ClickOnPage<FwBrokenControl>("fwUpdateButton");
 
                 FwBrokenEnterSerial enter = app.Page<FwBrokenEnterSerial>();
-                foreach (string model in new[] { "", "COK002" })
+                foreach (string model in new[] { "", "COK002", "(SC-COK002)" })
                 {
                     app.On(() => App.Find<TextBox>(enter, "serialNumTextBox").Text = model);
                     app.Click(app.On(() => App.Find<Button>(enter, "fwUpdateButton")));

@@ -18,9 +18,8 @@ namespace assistant_tool_v2.Diarogs
 
         private void FwUpdateButton_Click(object sender, EventArgs e)
         {
-            // The pattern is not anchored, so any text containing SC-COK and three digits passes,
-            // and the whole text becomes ModelNumber. The underscore form is rejected here.
-            if(Regex.IsMatch(serialNumTextBox.Text, @"SC-COK\d{3}(-.*|)"))
+            // Only the whole text in the SC-COK form passes; the underscore form is rejected here.
+            if(Regex.IsMatch(serialNumTextBox.Text, @"^SC-COK\d{3}(-.*|)$"))
             {
                 MainForm.ModelNumber = serialNumTextBox.Text;
                 ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.FwUpdate);

@@ -19,7 +19,7 @@ namespace assistant_tool_v2
         public static byte[] sbglCheck(string fileName)
         {
             //sgblファイルかどうか
-            if (fileName.Contains(".sgbl"))
+            if (fileName.EndsWith(".sgbl"))
             {
 
                 //ファイル読み込み

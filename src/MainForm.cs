@@ -27,8 +27,8 @@ namespace assistant_tool_v2
         public static int FwVerMeajor { get; set; }       // ファームバージョン（メジャー）
         public static int FwVerMinor { get; set; }        // ファームバージョン（マイナー）
         /// <summary>
-        /// Joins major and minor with a dot, e.g. 2 and 1 give "2.1". It is parsed as a number for
-        /// the version checks in AppModeSelect and configImportButton_Click.
+        /// Joins major and minor with a dot, e.g. 2 and 1 give "2.1". It is parsed as a Version for
+        /// the version checks in AppModeSelect and configImportButton_Click, so 1.10 ranks above 1.9.
         /// </summary>
         public static string FwVerString
         {
@@ -327,7 +327,7 @@ namespace assistant_tool_v2
                 //動作設定書き込みダイアログ
                 form0.ShowDialog();
             }
-            else if (CarentAppMode == AppMode.FwUpdateMode && double.Parse(FwVerString) >= 2.1)
+            else if (CarentAppMode == AppMode.FwUpdateMode && new Version(FwVerString) >= new Version(2, 1))
             {
                 //オフラインデータ記録間隔設定
                 string value = OffLineRecordPeriodComboBox.Text.Replace("分", "");
@@ -518,7 +518,7 @@ namespace assistant_tool_v2
                     connectButton.Enabled = true;
                     // Logger mode allows config writing only above 1.1; firmware-update mode needs
                     // 2.1 or above, checked below.
-                    if (double.Parse(FwVerString) > 1.1)
+                    if (new Version(FwVerString) > new Version(1, 1))
                     {
                         configImportButton.Enabled = true;
                     }
@@ -541,7 +541,7 @@ namespace assistant_tool_v2
                 case AppMode.FwUpdateMode:
 
                     connectButton.Enabled = true;
-                    if (double.Parse(FwVerString) >= 2.1)
+                    if (new Version(FwVerString) >= new Version(2, 1))
                     {
                         configImportButton.Enabled = true;
                         CommunicationsettingsGroupBox.Enabled = true;

@@ -493,6 +493,8 @@ namespace assistant_tool_v2
             }
             catch (Exception err)
             {
+                SerialController.PortClose();
+
                 MessageBox.Show(err.Message + "\n電源や接続状態を確認してください。",
                                 "エラー",
                                 MessageBoxButtons.OK,

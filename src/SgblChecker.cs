@@ -41,10 +41,10 @@ namespace assistant_tool_v2
 
                 //jsonファイルのmd5計算
                 MD5CryptoServiceProvider jsonMd5 = new MD5CryptoServiceProvider();
-                byte[] ComputeHash_1 = jsonMd5.ComputeHash(json_only);
+                byte[] jsonHash = jsonMd5.ComputeHash(json_only);
                 jsonMd5.Clear();
 
-                if (BitConverter.ToString(ComputeHash_1).Replace("-", "") != JsonMd5)
+                if (BitConverter.ToString(jsonHash).Replace("-", "") != JsonMd5)
                 {
                     throw new Exception("ファイルが破損しています。");
                 }
@@ -61,7 +61,7 @@ namespace assistant_tool_v2
                         FwJson json;
                             using (Stream stream = new MemoryStream(json_only))
                             {
-                                System.Runtime.Serialization.Json.DataContractJsonSerializer serializer = new Json.DataContractJsonSerializer(typeof(FwJson));
+                                Json.DataContractJsonSerializer serializer = new Json.DataContractJsonSerializer(typeof(FwJson));
                                 json = (FwJson)serializer.ReadObject(stream);
                             }
 
@@ -77,10 +77,10 @@ namespace assistant_tool_v2
                         }
                         //バイナリ側md5チェック
                         MD5CryptoServiceProvider fwMd5 = new MD5CryptoServiceProvider();
-                        byte[] ComputeHash_2 = fwMd5.ComputeHash(fw);
+                        byte[] fwHash = fwMd5.ComputeHash(fw);
                         fwMd5.Clear();
 
-                        if (BitConverter.ToString(ComputeHash_2).Replace("-", "").ToLower() != json.fw_md5)
+                        if (BitConverter.ToString(fwHash).Replace("-", "").ToLower() != json.fw_md5)
                         {
                             throw new Exception("ファイルが破損しています。");
                         }

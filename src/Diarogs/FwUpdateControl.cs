@@ -88,7 +88,7 @@ namespace assistant_tool_v2.Diarogs
                     // Any termination reason from the transfer aborts the update at once.
                     if (xmodem.TerminationReason != XMODEM_FullDotNET.TerminationReasons.None)
                     {
-                        throw new System.Exception("ファームウェアのアップデートに失敗しました。");
+                        throw new Exception("ファームウェアのアップデートに失敗しました。");
                     }
 
                     startPoint += firmSendBuffer.Length;

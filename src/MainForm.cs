@@ -186,12 +186,11 @@ namespace assistant_tool_v2
             // form's background colour.
             if (e.Index == tc.TabCount - 1)
             {
-                Brush b = Brushes.AliceBlue;
                 Rectangle lbr = tc.GetTabRect(e.Index);
                 // This fill lies outside the tab's bounds, so it draws through a Graphics for the
                 // whole control and disposes it here.
                 Graphics g2 = Graphics.FromHwnd(tc.Handle);
-                g2.FillRectangle(b, lbr.Right, lbr.Top, tc.Width - lbr.Right, lbr.Height);
+                g2.FillRectangle(Brushes.AliceBlue, lbr.Right, lbr.Top, tc.Width - lbr.Right, lbr.Height);
                 g2.DrawLine(p, lbr.Right, lbr.Top, lbr.Right, lbr.Bottom);
 
                 p.Width = 10;
